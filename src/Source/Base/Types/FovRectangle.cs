@@ -33,8 +33,8 @@ namespace Rendario.Applications.Perseus.Base.Types
 
 		public FovRectangle(IFovRectangle original)
 		{
-			x = Length.FromMicrometers(original.Location.X.Value.Micrometers);
-			y = Length.FromMicrometers(original.Location.Y.Value.Micrometers);
+			x = Length.FromMicrometers(original.Location.X.Value.Micrometers + original.Width.Micrometers / 2);
+			y = Length.FromMicrometers(original.Location.Y.Value.Micrometers - original.Height.Micrometers / 2);
 			width = Length.FromMicrometers(original.Width.Micrometers);
 			height = Length.FromMicrometers(original.Height.Micrometers);
 			angle = Angle.FromRadians(original.Angle.Radians);
@@ -266,7 +266,7 @@ namespace Rendario.Applications.Perseus.Base.Types
 				new Point(Left.Meters, Bottom.Meters),
 				new Point(Left.Meters, Top.Meters)
 			};
-			Matrix m = new Matrix();
+			Matrix m = Matrix.Identity;
 			m.RotateAt(rotationAngle.Degrees, x.Meters, y.Meters);
 			m.RotateAt(Angle.Degrees, 0, 0);
 			m.Transform(pts);
