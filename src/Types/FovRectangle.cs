@@ -277,27 +277,27 @@ namespace Rendario.Applications.Perseus.Base.Types
 		{
 			Point[] rectPointsA = GetTransformedPoints();
 			Point[] rectPointsB = other.GetTransformedPoints();
-			return AxisSeparation(rectPointsA, rectPointsB) && AxisSeparation(rectPointsB, rectPointsA);
+			return HasNoSeparatingAxis(rectPointsA, rectPointsB) && HasNoSeparatingAxis(rectPointsB, rectPointsA);
 		}
 
-		private bool AxisSeparation(Point[] a, Point[] b)
+		private bool HasNoSeparatingAxis(Point[] a, Point[] b)
 		{
-			bool separated = true;
-			for (int i = 1; i < a.Length && separated != false; i++)
+			bool overlapping = true;
+			for (int i = 1; i < a.Length && overlapping; i++)
 			{
-				Point prevPoint;
+				Point thirdPoint;
 				if (i+1 == a.Length)
 				{
-					prevPoint = a[i - 2];
+					thirdPoint = a[i - 2];
 				}
 				else
 				{
-					prevPoint = a[i + 1];
+					thirdPoint = a[i + 1];
 				}
 				
-				separated &= !DoAxisSeparationTest(a[i-1], a[i], prevPoint, b);
+				overlapping &= !DoAxisSeparationTest(a[i-1], a[i], thirdPoint, b);
 			}
-			return separated;
+			return overlapping;
 		}
 
 		private static bool DoAxisSeparationTest(Point x1, Point x2, Point x3, Point[] otherQuadPoints)
@@ -307,10 +307,10 @@ namespace Rendario.Applications.Perseus.Base.Types
 			
 			bool side = axis.X * (x3.X - x1.X) + axis.Y * (x3.Y - x1.Y) >= 0.0;
 
-			foreach (Point i in otherQuadPoints)
+			foreach (Point point in otherQuadPoints)
 			{
-				bool side2 = axis.X * (i.X - x1.X) + axis.Y * (i.Y - x1.Y) >= 0.0;
-				if (side2 == side)
+				bool pointSide = axis.X * (point.X - x1.X) + axis.Y * (point.Y - x1.Y) >= 0.0;
+				if (pointSide == side)
 				{
 					return false;
 				}
