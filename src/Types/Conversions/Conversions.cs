@@ -32,8 +32,8 @@ namespace Rendario.Applications.Perseus.Base.Types.Conversions
         public static Perseus.Base.Types.Angle ToBase(this Rendario.Types.Angle value) 
             => Perseus.Base.Types.Angle.FromRadians(value.GetValue(Rendario.Types.AngleUnit.Radians));
 
-        public static Perseus.Base.Types.Angle ToBase(this Rendario.Common.Quantities.Angle radians) 
-            => Perseus.Base.Types.Angle.FromRadians(radians.GetValue(Rendario.Common.Quantities.AngleUnit.Radians));
+        public static Perseus.Base.Types.Angle ToBase(this Rendario.Common.Quantities.Angle value) 
+            => Perseus.Base.Types.Angle.FromRadians(value.GetValue(Rendario.Common.Quantities.AngleUnit.Radians));
 
         public static Rendario.Types.Angle ToRendarioType(this Perseus.Base.Types.Angle value) => new Rendario.Types.Angle(value.Radians, Rendario.Types.AngleUnit.Radians);
 
@@ -43,11 +43,11 @@ namespace Rendario.Applications.Perseus.Base.Types.Conversions
 
 
         public static Rendario.Common.Quantities.Length ToQuantity(this Rendario.Types.Length oldType) => new Rendario.Common.Quantities.Length(oldType.RawValue);
-        public static Rendario.Common.Quantities.Length ToQuantity(this Perseus.Base.Types.Length meters) => new Rendario.Common.Quantities.Length(meters.Meters);
+        public static Rendario.Common.Quantities.Length ToQuantity(this Perseus.Base.Types.Length value) => new Rendario.Common.Quantities.Length(value.Meters);
 
 
         public static Rendario.Common.Quantities.Angle ToQuantity(this Rendario.Types.Angle oldType) => new Rendario.Common.Quantities.Angle(oldType.GetValue(Rendario.Types.AngleUnit.Radians));
-        public static Rendario.Common.Quantities.Angle ToQuantity(this Perseus.Base.Types.Angle radians) => new Rendario.Common.Quantities.Angle(radians.Radians);
+        public static Rendario.Common.Quantities.Angle ToQuantity(this Perseus.Base.Types.Angle value) => new Rendario.Common.Quantities.Angle(value.Radians);
 
         public static SAL.Position ToSalPosition(this Position pos)
         {
@@ -76,8 +76,7 @@ namespace Rendario.Applications.Perseus.Base.Types.Conversions
             var at = pos.HasAT ? (Perseus.Base.Types.Angle?)pos.AT.ToBase() : null;
             var bt = pos.HasBT ? (Perseus.Base.Types.Angle?)pos.BT.ToBase() : null;
 
-            var p = new Position(x, y, z, r, at, bt);
-            return p;
+            return new Position(x, y, z, r, at, bt);
         }
 
         public static Position ToBase(this PointLength value)
